@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using ManagedUI.Interop;
+using std;
+
+public sealed partial class NativeHandle : IDisposable
+{
+    public unsafe void reset(InteropHandle* ptr)
+    {
+        Module1.bss(pPtr, ptr);
+        // Keeps this object reachable until the native reset returns, so a finalizer cannot free
+        // pPtr mid-call.
+        GC.KeepAlive(this);
+    }
+
+    private unsafe NativeObject* pPtr;
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            cch();
+            return;
+        }
+        ccg();
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        // Finalization is skipped only after Dispose(true) has run cch without throwing.
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}
