@@ -16,6 +16,28 @@ public sealed partial class NativeHandle : IDisposable
 
     private unsafe NativeObject* pPtr;
 
+    public unsafe NativeHandle()
+    {
+        pPtr = (NativeObject*)NativeMemory.AllocZeroed((nuint)sizeof(NativeObject));
+    }
+
+    ~NativeHandle()
+    {
+        Dispose(false);
+    }
+
+    private void cch()
+    {
+        ccg();
+    }
+
+    private unsafe void ccg()
+    {
+        Module1.bss(pPtr, null);
+        NativeMemory.Free(pPtr);
+        pPtr = null;
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {

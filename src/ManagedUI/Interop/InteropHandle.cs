@@ -1,0 +1,5 @@
+namespace ManagedUI.Interop;
+
+public struct InteropHandle
+{
+}

@@ -1,0 +1,6 @@
+namespace std;
+
+internal unsafe struct NativeContext
+{
+    internal void* ptr;
+}

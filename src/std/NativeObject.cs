@@ -1,0 +1,7 @@
+using ManagedUI.Interop;
+namespace std;
+
+internal unsafe struct NativeObject
+{
+    internal InteropHandle* ptr;
+}
