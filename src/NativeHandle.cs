@@ -8,7 +8,7 @@ public sealed partial class NativeHandle : IDisposable
 {
     public unsafe void reset(InteropHandle* ptr)
     {
-        Module1.bss(pPtr, ptr);
+        Native.Reset(pPtr, ptr);
         // Keeps this object reachable until the native reset returns, so a finalizer cannot free
         // pPtr mid-call.
         GC.KeepAlive(this);
@@ -33,7 +33,7 @@ public sealed partial class NativeHandle : IDisposable
 
     private unsafe void ccg()
     {
-        Module1.bss(pPtr, null);
+        Native.Reset(pPtr, null);
         NativeMemory.Free(pPtr);
         pPtr = null;
     }

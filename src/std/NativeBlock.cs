@@ -13,7 +13,7 @@ public struct NativeBlock
 {
     public unsafe static void ReleaseNative(NativeBlock* block)
     {
-        Module1.bdx((NativeContext*)block);
+        Native.Release((NativeContext*)block);
     }
 
     private long byb;
