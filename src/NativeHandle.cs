@@ -26,12 +26,12 @@ public sealed partial class NativeHandle : IDisposable
         Dispose(false);
     }
 
-    private void cch()
+    private void Destroy()
     {
-        ccg();
+        Free();
     }
 
-    private unsafe void ccg()
+    private unsafe void Free()
     {
         Native.Reset(pPtr, null);
         NativeMemory.Free(pPtr);
@@ -43,16 +43,16 @@ public sealed partial class NativeHandle : IDisposable
     {
         if (disposing)
         {
-            cch();
+            Destroy();
             return;
         }
-        ccg();
+        Free();
     }
 
     public void Dispose()
     {
         Dispose(true);
-        // Finalization is skipped only after Dispose(true) has run cch without throwing.
+        // Finalization is skipped only after Dispose(true) has run Destroy without throwing.
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
