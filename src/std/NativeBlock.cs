@@ -16,5 +16,5 @@ public struct NativeBlock
         Native.Release((NativeContext*)block);
     }
 
-    private long byb;
+    private long ptr;
 }
